@@ -25,6 +25,7 @@ namespace BradeVel.Drivers.TOY_ETHR
 			TcpMode = enMode.Server;
 
 			Button bn = (Button)ControlGet("bnDefault");
+			bn.Click += new EventHandler(bnDefault_Click);
 			// Placed once from the panel's size at construction, so the default button sits in the
 			// lower-right corner.
 			bn.Location = new Point(this.Size.Width - bn.Size.Width, this.Size.Height - bn.Size.Height);

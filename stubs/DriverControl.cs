@@ -61,7 +61,15 @@ namespace BradeVel.BaseClasses.EditDriver
 				m_api[key] = control.Text;
 			}
 			else if (m_api[key] != null) {
-				control.Text = m_api[key].ToString();
+				// A spin box takes a number as its value, kept within its range.
+				NumericUpDown spin = control as NumericUpDown;
+				decimal number;
+				if (spin != null && decimal.TryParse(m_api[key].ToString(), out number)) {
+					spin.Value = Math.Max(spin.Minimum, Math.Min(spin.Maximum, number));
+				}
+				else {
+					control.Text = m_api[key].ToString();
+				}
 			}
 			if (m_IsSummary) {
 				AddSummary(key, control.Text);
