@@ -35,5 +35,14 @@ namespace BradeVel.Drivers.TOY_ETHR.Tests
 			Assert.Equal("TOY_ETHR", property.GetPropertyName(1));
 			Assert.Equal("TOY", property.GetPropertyMakerName(1));
 		}
+		[Theory]
+		[InlineData("[driver,summary]")]
+		[InlineData("[sio,summary]")]
+		[InlineData("[gmu,summary]")]
+		[InlineData("[usb,summary]")]
+		public void SummaryIsNullForGroupsWithoutPanel(string key)
+		{
+			Assert.Null(new DriverProperty().GetPropertySummary(1, key));
+		}
 	}
 }
