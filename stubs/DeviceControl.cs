@@ -30,7 +30,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			Button sep = new Button();
 			sep.Name = "BtnSep";
 			sep.Location = new Point(216, 8);
-			sep.Size = new Size(24, 21);
+			sep.Size = new Size(28, 22);
 			sep.Visible = false;
 			Controls.AddRange(new Control[] { combo, edit, sep });
 			Size = new Size(250, 40);
