@@ -35,14 +35,16 @@ namespace BradeVel.BaseClasses.EditDriver
 		}
 
 		/// <summary>
-		/// The address as "a.b.c.d"; an empty field reads as 0, a larger one than 255 as 255.
+		/// The address as "a.b.c.d" from the digits of each field, which a paste can mix with other
+		/// text; a field without digits reads as 0, a larger one than 255 as 255.
 		/// </summary>
 		public override string Text
 		{
 			get {
 				string[] parts = new string[m_Fields.Length];
 				for (int i = 0; i < parts.Length; i++) {
-					parts[i] = m_Fields[i].Text == "" ? "0" : Math.Min(int.Parse(m_Fields[i].Text), 255).ToString();
+					string digits = new string(Array.FindAll(m_Fields[i].Text.ToCharArray(), c => c >= '0' && c <= '9'));
+					parts[i] = digits == "" ? "0" : Math.Min(int.Parse(digits), 255).ToString();
 				}
 				return String.Join(".", parts);
 			}

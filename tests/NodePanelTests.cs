@@ -27,7 +27,9 @@ namespace BradeVel.Drivers.TOY_ETHR.Tests
 			Assert.Equal("4000", Get<NumericUpDown>(panel, "udPort").Text);
 
 			Get<ComboBox>(panel, "cbSeries").SelectedIndex = 1;
-			Get<IPControl>(panel, "ipControl").Text = "10.0.0.7";
+			Get<IPControl>(panel, "ipControl").Text = "1.0.0.7";
+			// "10.1.2.3" pasted into the first field, cut to its three characters.
+			Get<IPControl>(panel, "ipControl").Controls[0].Text = "10.";
 			Host.Type(Get<NumericUpDown>(panel, "udPort"), "05000");
 			Assert.Equal(0u, panel.DoDataExchange(true));
 			DriverAPI api = driver.DriverAPIs(1);
