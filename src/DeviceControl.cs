@@ -288,20 +288,19 @@ namespace BradeVel.Drivers.TOY_ETHR
 			}
 		}
 		//
-		private void ControlInitializeData(string strGroup, ushort usModel, ushort usDevKind)
+		private void ControlInitializeData(string strDevKind, ushort usModel, ushort usDevKind)
 		{
-			if(!DeviceExist(strGroup))
+			if(!DeviceExist(strDevKind))
 				return;
 
-			object obj = strGroup;
-			ComboDeviceType.Items.Add(obj);
-			m_Tbl[(int)usDevKind] = strGroup;
-			if (ProgNoExist(strGroup)){
+			ComboDeviceType.Items.Add(strDevKind);
+			m_Tbl[(int)usDevKind] = strDevKind;
+			if (ProgNoExist(strDevKind)){
 				// Kinds with a program number are also keyed at code+256 and code+512, so those
 				// variants map to the same combo text. For example, "M1" is keyed at 178, 434 and
 				// 690.
-				m_Tbl[usDevKind + 256] = strGroup;
-				m_Tbl[usDevKind + 512] = strGroup;
+				m_Tbl[usDevKind + 256] = strDevKind;
+				m_Tbl[usDevKind + 512] = strDevKind;
 			}
 		}
 		//
@@ -327,7 +326,7 @@ namespace BradeVel.Drivers.TOY_ETHR
 						}
 					}
 					if (strAddress == ""){
-						nuProgNo.Value = (decimal)nuProgNo.Minimum;
+						nuProgNo.Value = nuProgNo.Minimum;
 						nuProgNo.Text = nuProgNo.Value.ToString();
 						nuProgNo.Focus();
 						return 0xffffffff;
@@ -411,7 +410,7 @@ namespace BradeVel.Drivers.TOY_ETHR
 					m_api.DeviceItemToString(Model, DeviceItem, ref strAddress, bBit);
 					// The kind code is little-endian in bytes 2–3 and is looked up against the
 					// keys added in ControlInitializeData.
-					ushort us = (ushort)((ushort)DeviceItem[2] + ((ushort)DeviceItem[3] << 8));
+					ushort us = (ushort)(DeviceItem[2] + (DeviceItem[3] << 8));
 					string strCombo = (string)m_Tbl[(int)us];
 					if (strCombo != null && strCombo != ""){
 						ComboDeviceType.Text = strCombo;
@@ -452,9 +451,7 @@ namespace BradeVel.Drivers.TOY_ETHR
 		//
 		private ushort Get_Model()
 		{
-			object obj = m_api["dev,model"];
-			ushort Model = Convert.ToUInt16(obj);
-			return Model;
+			return Convert.ToUInt16(m_api["dev,model"]);
 		}
 		//
 		private void DeviceControl_Changed(object sender, EventArgs e)
