@@ -82,17 +82,17 @@ namespace BradeVel.Drivers.TOY_ETHR
 			// BradeVel.Drivers.TOY_ETHR.String. Renaming the namespace must rename the embedded
 			// resource too.
 			string strResources = string.Format("{0}.String", this.GetType().Namespace);
-			ResourceManager manger = 
+			ResourceManager manager = 
 				new ResourceManager(strResources, Assembly.GetExecutingAssembly());
-			return manger.GetString("Name");
+			return manager.GetString("Name");
 		}
 	
 		public override object GetPropertyMakerName(uint DriverID)
 		{
 			string strResources = string.Format("{0}.String", this.GetType().Namespace);
-			ResourceManager manger =
+			ResourceManager manager =
 				new ResourceManager(strResources, Assembly.GetExecutingAssembly());
-			return manger.GetString("MakerName");
+			return manager.GetString("MakerName");
 		}
     }
 }

@@ -62,25 +62,21 @@ namespace BradeVel.Drivers.TOY_ETHR
 			InitializeComponent();
 
 			ControlShow("lbComment", false);
-			string str;
-            string TypeName =
+            string strResources =
                     string.Format("{0}.String",
                     GetType().Namespace);
-            System.Resources.ResourceManager rscMgr = new System.Resources.ResourceManager(TypeName,
+            System.Resources.ResourceManager rscMgr = new System.Resources.ResourceManager(strResources,
                 System.Reflection.Assembly.GetExecutingAssembly());
 
-           str = rscMgr.GetString("AutoDet");
-            cbSeries.Items.Add(str);
-            str = rscMgr.GetString("PC3");
-            cbSeries.Items.Add(str);
-            str = rscMgr.GetString("PC10");
-            cbSeries.Items.Add(str);
+            cbSeries.Items.Add(rscMgr.GetString("AutoDet"));
+            cbSeries.Items.Add(rscMgr.GetString("PC3"));
+            cbSeries.Items.Add(rscMgr.GetString("PC10"));
 
             
 			//Title Table
 			m_TitleTbl[String.Format("[node],{0}", DefIpAddress)] = lIPAddress.Text;
 			m_TitleTbl[String.Format("[node],{0}", DefPortNo)]    = lPort.Text;
-			m_TitleTbl[String.Format("[node],{0}", "model")]    = lbSeries.Text;
+			m_TitleTbl[String.Format("[node],{0}", DefModel)]    = lbSeries.Text;
 			m_TitleTbl[String.Format("[node],{0}", "MultiLayer")]    = chMultiLayer.Text;
 			m_TitleTbl[String.Format("[node],{0}", "ProgNoL2")]    = lbLayer2.Text;
 			m_TitleTbl[String.Format("[node],{0}", "ProgNoL3")]    = lbLayer3.Text;
@@ -954,7 +950,7 @@ namespace BradeVel.Drivers.TOY_ETHR
 
 			// The codes "0", "1", "2" match cbSeries items by position, so the constructor must
 			// keep adding them in the order AutoDet, PC3, PC10.
-			this.DDX_Combo(bSave, cbSeries, String.Format("[node],{0}", "model"),
+			this.DDX_Combo(bSave, cbSeries, String.Format("[node],{0}", DefModel),
 				new string[]{"0", "1", "2"});
 			DDX_Text(bSave, ipControl, String.Format("[node],{0}", DefIpAddress));
 		    DDX_Text(bSave, udPort,  String.Format("[node],{0}", DefPortNo));
@@ -1054,11 +1050,11 @@ namespace BradeVel.Drivers.TOY_ETHR
 						iLayerCount = iLayerCountTmp;
 					}
 				}
-				bool ch = (iLayerCount>1 && iLayerCount<=4)?true:false;
-				chMultiLayer.Checked = (iLayerCount>1 && iLayerCount<=4)?true:false;
+				bool bMultiLayer = iLayerCount>1 && iLayerCount<=4;
+				chMultiLayer.Checked = bMultiLayer;
 				// This is called directly because CheckedChanged does not fire when the checked
 				// state is already the same as the loaded value.
-				UpdateLayerCount(ch);
+				UpdateLayerCount(bMultiLayer);
 			}
 			String[] strArray;
 			// This is built after UpdateLayerCount so that DDX_Combo maps the stored count against
@@ -1068,7 +1064,7 @@ namespace BradeVel.Drivers.TOY_ETHR
 				strArray[i] = cbLayerCount.Items[i].ToString();
 			}
 			if(m_IsSummary){
-				AddSummary(String.Format("[node],{0}", "MultiLayer"), chMultiLayer.Checked==true?"ON":"OFF");
+				AddSummary(String.Format("[node],{0}", "MultiLayer"), chMultiLayer.Checked?"ON":"OFF");
 			}else{
 				DDX_Combo(bSave, cbLayerCount, String.Format("[node],{0}", "MultiLayer"), strArray);
 			}
